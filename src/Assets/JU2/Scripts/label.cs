@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class label : MonoBehaviour {
+	UILabel lb;
+	// Use this for initialization
+	void Start () {
+	
+		lb = gameObject.GetComponent<UILabel> (); 
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		lb.text = ""+(int)database.totalDistance+ " M";
+	
+	}
+}

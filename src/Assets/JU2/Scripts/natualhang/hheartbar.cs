@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class hheartbar : MonoBehaviour {
+
+	private UILabel child;
+	private UISlider sun;
+
+	// Use this for initialization
+	void Start () {
+		child = gameObject.GetComponent<UILabel> ();
+		this.sun = gameObject.GetComponent<UISlider> ();
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if(child !=null){
+			child.text = (int)database.health+"/"+1000;
+		}
+		if(this.sun!=null){
+			this.sun.value = database.health/1000f;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class hhang6 : MonoBehaviour {
+	private UILabel lb;
+	// Use this for initialization
+	void Start () {
+		lb = gameObject.GetComponent<UILabel> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (hanginglogic.level [5] > 0) {
+			lb.text = ""+hanginglogic.doing [5]*100+"%";
+		} 
+	}
+}

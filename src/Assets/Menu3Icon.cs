@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Menu3Icon : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	void OnMouseDown(){
+		if(mainLogic.MENU==1&&menu2.Status==0){
+			hanginglogic.hangingmenu=3;
+			menu2.MENU=1;
+		}
+	}
+}

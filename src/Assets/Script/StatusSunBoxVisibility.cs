@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class StatusSunBoxVisibility : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if( mainLogic.MENU == 0 ){
+
+			if( hanginglogic.hangingzhuangtai == 3 ){
+				renderer.enabled = true ;
+				collider2D.enabled = true ;
+			}else{
+				renderer.enabled = false ;
+				collider2D.enabled = false ;
+			}
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class daynotsnow : MonoBehaviour {
+	
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {			
+		
+		if(  ( GPS.phonehour <= 5 || GPS.phonehour >= 19 )&& GPS.realweather == 3  ){
+			renderer.enabled = true ;
+		}else{
+			renderer.enabled = false ;
+		}
+		
+	}
+}

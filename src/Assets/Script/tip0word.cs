@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class tip0word : MonoBehaviour {
+	UILabel lb;
+	// Use this for initialization
+	void Start () {
+	lb=gameObject.GetComponent<UILabel>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

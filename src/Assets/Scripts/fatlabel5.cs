@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class fatlabel5 : MonoBehaviour
+{
+
+    UILabel lb;
+    // Use this for initialization
+    void Start()
+    {
+        lb = this.gameObject.GetComponent<UILabel>();
+    }
+
+
+    void Update()
+    {
+        if (fatkind.havefat[4] > 0)
+        {
+            lb.enabled = true;
+        }
+        else
+        {
+            lb.enabled = false;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class fatlabel7 : MonoBehaviour {
+
+    UILabel lb;
+    // Use this for initialization
+    void Start()
+    {
+        lb = this.gameObject.GetComponent<UILabel>();
+    }
+
+
+    void Update()
+    {
+        if (fatkind.havefat[6] > 0)
+        {
+            lb.enabled = true;
+        }
+        else
+        {
+            lb.enabled = false;
+        }
+    }
+}

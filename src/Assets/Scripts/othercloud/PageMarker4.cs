@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class PageMarker4 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(mainLogic.MENU==1)
+		{
+			if(mainLogic.MAINMENU==0)
+			{
+				if(treemenu.page==4)
+				{
+					gameObject.renderer.enabled=true;
+					if(gameObject.collider2D!=null)
+					{
+						gameObject.collider2D.enabled=true;
+					}
+				}
+				else
+				{
+					gameObject.renderer.enabled=false;
+					if(gameObject.collider2D!=null)
+					{
+						gameObject.collider2D.enabled=false;
+					}
+				}
+			}
+			else
+			{
+				gameObject.renderer.enabled=false;
+				if(gameObject.collider2D!=null)
+				{
+					gameObject.collider2D.enabled=false;
+				}
+			}
+		}
+		else
+		{
+			gameObject.renderer.enabled=false;
+			if(gameObject.collider2D!=null)
+			{
+				gameObject.collider2D.enabled=false;
+			}
+		}
+	}
+}

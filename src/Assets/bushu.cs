@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class bushu : MonoBehaviour {
+	
+	void Start () {
+	
+	}
+	
+	void Update () {
+	}
+}

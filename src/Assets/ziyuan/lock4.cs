@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class lock4 : MonoBehaviour {
+	UI2DSprite ui=null;
+	
+	void Start () {
+		ui = this.gameObject.GetComponent<UI2DSprite>();
+		
+	}
+	
+	void Update () {
+		 if(fatkind.havefat[4] == 0)
+        {
+            ui.enabled = true;
+        }
+        else
+        {
+			 ui.enabled = false;
+        }
+	}
+}

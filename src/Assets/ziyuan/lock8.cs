@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class lock8 : MonoBehaviour {
+	UI2DSprite ui=null;
+	
+	void Start () {
+		ui = this.gameObject.GetComponent<UI2DSprite>();
+		
+	}
+	
+	void Update () {
+	
+		 if(fatkind.havefat[8] == 0)
+        {
+			 ui.enabled = true;
+        }
+        else
+        {
+			 ui.enabled = false;
+        }
+	}
+}
