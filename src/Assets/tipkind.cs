@@ -1,0 +1,7 @@
+public enum tipkind {
+	COOL = 0,
+	HOT = 1,
+	ONEHUN = 5,
+	DIANGONG = 9,
+	COMPLAIN = 10
+}
