@@ -30,6 +30,7 @@ public static class Host {
 			Console.WriteLine(Run(word));
 		}
 		Player.Broadcast("OnApplicationQuit");
+		PlayerPrefs.Save(); // Unity writes PlayerPrefs when the app quits
 		return 0;
 	}
 

@@ -31,7 +31,7 @@ public class database : MonoBehaviour {
             firstEver = PlayerPrefs.GetInt("firstEver");
             if (firstEver == 0) {
                 tiplogic.tip[3] = 1;
-                PlayerPrefs.GetInt("tip33", 1);
+                PlayerPrefs.SetInt("tip33", 1);
                 PlayerPrefs.Save();
                 fatkind.fat[0] = 300;
                 PlayerPrefs.SetInt("fat0", fatkind.fat[0]);
@@ -97,6 +97,16 @@ public class database : MonoBehaviour {
             rainbox = PlayerPrefs.GetFloat("rainbox");
             worm = PlayerPrefs.GetInt("worm");
             grass = PlayerPrefs.GetInt("grass");
+            love = PlayerPrefs.GetFloat("love");
+            missionTotal = PlayerPrefs.GetInt("missionTotal");
+            missionToday = PlayerPrefs.GetInt("missionToday");
+            emissionTotal = PlayerPrefs.GetInt("emissionTotal");
+            emissionToday = PlayerPrefs.GetInt("emissionToday");
+            pointCount = PlayerPrefs.GetInt("pointCount");
+            for (int i = 0; i < pointCount; i++) {
+                pointx[i] = PlayerPrefs.GetFloat("pointx" + i);
+                pointy[i] = PlayerPrefs.GetFloat("pointy" + i);
+            }
             hanginglogic.hangingzhuangtai = PlayerPrefs.GetInt("hangingzhuangtai");
             first = 1;
         }

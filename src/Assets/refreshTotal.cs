@@ -335,12 +335,12 @@ public class refreshTotal : MonoBehaviour {
         }
         if (database.exp > treeLevelLogic.expMax && treeLevelLogic.expMax != 0) {
             database.exp = treeLevelLogic.expMax;
-            PlayerPrefs.SetFloat("exp", database.exp);
+            PlayerPrefs.SetFloat("Exp", database.exp);
             PlayerPrefs.Save();
         }
         if (database.exp < 0) {
             database.exp = 0;
-            PlayerPrefs.SetFloat("exp", database.exp);
+            PlayerPrefs.SetFloat("Exp", database.exp);
             PlayerPrefs.Save();
         }
         if (database.sunbox<0) {

@@ -80,7 +80,7 @@ public class tipshow : MonoBehaviour {
 				PlayerPrefs.Save();
 				PlayerPrefs.SetFloat("money",database.money);
 				PlayerPrefs.Save();
-				PlayerPrefs.SetFloat("exp",database.exp);
+				PlayerPrefs.SetFloat("Exp",database.exp);
 				PlayerPrefs.Save();
 				tmissionmoney=0;
 				tmissionexp=0;

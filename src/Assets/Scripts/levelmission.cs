@@ -17,9 +17,9 @@ public class levelmission : MonoBehaviour {
 			{
 				database.level++;
 				database.exp=0;
-				PlayerPrefs.SetInt("level",database.level);
+				PlayerPrefs.SetInt("myLevel",database.level);
 				PlayerPrefs.Save();
-				PlayerPrefs.SetFloat("exp",database.exp);
+				PlayerPrefs.SetFloat("Exp",database.exp);
 				PlayerPrefs.Save();
 				finish=1;
 			}

@@ -237,7 +237,7 @@ public class startWalk : MonoBehaviour {
 	}
 	
 	public void finish(){
-	
+		refreshTotal.finishRequested = 1;
 	}
 	
 	public static void finish2(){	

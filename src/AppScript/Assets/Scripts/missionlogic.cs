@@ -26,7 +26,7 @@ public class missionlogic : MonoBehaviour {
 		database.emissionTotal=database.emissionTotal+1;
 		PlayerPrefs.SetInt("emissionTotal",database.emissionTotal);
 		database.emissionToday=database.emissionToday+1;
-		PlayerPrefs.SetFloat("emissionToday",database.emissionToday);
+		PlayerPrefs.SetInt("emissionToday",database.emissionToday);
 		reward=0;
 		PlayerPrefs.SetInt("reward",reward);
 		}
