@@ -41,12 +41,12 @@ public static class Host {
 				for (int i = 0; i < n; i++) Player.Frame();
 				return Screen();
 			case "tap":
-				if (word.Length < 2 || !Player.Tap(word[1])) return "nothing to tap: " + (word.Length > 1 ? word[1] : "") + "\n" + Screen();
+				if (word.Length < 2 || !Player.Tap(word[1])) return Screen() + "\nnothing to tap: " + (word.Length > 1 ? word[1] : "");
 				Player.Frame();
 				return Screen();
 			case "send":
 				GameObject target = word.Length > 2 ? Find(word[1]) : null;
-				if (target == null) return "no object: " + (word.Length > 1 ? word[1] : "") + "\n" + Screen();
+				if (target == null) return Screen() + "\nno object: " + (word.Length > 1 ? word[1] : "");
 				target.SendMessage(word[2]);
 				Player.Frame();
 				return Screen();
@@ -93,13 +93,18 @@ public static class Host {
 		return o.ToString();
 	}
 
-	// the sprites in view: renderers that are on and not faded out, and NGUI sprites that are on
+	// the sprites in view: renderers that are on and not faded out, the NGUI panels open and NGUI sprites that are on
 	static string Sprites() {
 		StringWriter o = new StringWriter();
 		o.Write("sprites:");
 		foreach (GameObject g in Player.objects) {
 			SpriteRenderer r = g.GetComponent<SpriteRenderer>();
 			if (g.activeSelf && r != null && r.enabled && r.material.color.a > 0.01f) o.Write(" " + g.name);
+		}
+		o.Write("\npanels:");
+		foreach (GameObject g in Player.objects) {
+			UIPanel pl = g.GetComponent<UIPanel>();
+			if (g.activeSelf && pl != null && pl.enabled) o.Write(" " + g.name);
 		}
 		o.Write("\nui sprites:");
 		foreach (GameObject g in Player.objects) {

@@ -27,6 +27,11 @@ public static class Scenes {
 			"h5", "h6", "w1", "w2", "w3", "u1", "u2", "u3", "u4", "u5", "done", "shiyong" } },
 	};
 
+	// the menus whose scripts open and close their own NGUI panel
+	static readonly string[] panels = { "fatmenu1", "fatmenu2", "fatmenu3", "fatmenu4", "completMenu", "fatUseButton", "fatkind1",
+		"fatkind2", "fatkind3", "fatkind4", "fatkind5", "fatkind6", "fatkind7", "fatkind8", "fatkind9", "fatkind10", "fatkind11",
+		"ffmenu", "humenu", "hmenu", "camera2", "tmenu", "trmenu1", "trmenu2", "trmenu", "suremenu" };
+
 	// the scripts of the logo, the notice and the story; the garden holds every other one
 	static readonly string[] opening = { "LogoSplash", "startAnimationControl", "startCloud", "changegg", "loadFa", "bbackk" };
 
@@ -111,7 +116,7 @@ public static class Scenes {
 		g.AddComponent<UILabel>();
 		g.AddComponent<UI2DSprite>().sprite2D = new Sprite { name = name };
 		g.AddComponent<UISprite>();
-		g.AddComponent<UIPanel>();
+		if (scriptNames.Any(panels.Contains)) g.AddComponent<UIPanel>();
 		g.AddComponent<UISlider>();
 		g.AddComponent<Animator>();
 		g.AddComponent<AudioSource>();

@@ -38,6 +38,11 @@ public sealed class Game : IDisposable {
 		return null;
 	}
 
+	// a line of `show`'s lists: sprites, panels or ui sprites
+	public static string Line(string screen, string list) {
+		return screen.Split('\n').First(l => l.StartsWith(list + ":")) + " ";
+	}
+
 	// a saved value, as the PlayerPrefs file holds it
 	public string Saved(string key) {
 		foreach (string line in File.ReadAllLines(Prefs)) {

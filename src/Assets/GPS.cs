@@ -43,6 +43,16 @@ public class GPS : MonoBehaviour {
 				PlayerPrefs.SetInt("startDay", startDay);
 				PlayerPrefs.Save();
 			}
+			if (PlayerPrefs.GetFloat("mission0x") == 0) {
+				// the map's random missions, placed once within about 3 km of the first fix
+				for (int i = 0; i < 40; i++) {
+					database.missionx[i] = (float)presentX + UnityEngine.Random.Range(-0.03f, 0.03f);
+					database.missiony[i] = (float)presentY + UnityEngine.Random.Range(-0.03f, 0.03f);
+					PlayerPrefs.SetFloat("mission" + i + "x", database.missionx[i]);
+					PlayerPrefs.SetFloat("mission" + i + "y", database.missiony[i]);
+				}
+				PlayerPrefs.Save();
+			}
 		}
 	}
 

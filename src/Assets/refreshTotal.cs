@@ -112,6 +112,11 @@ public class refreshTotal : MonoBehaviour {
                 }
                   
                 database.thisDistance +=(float) GPS.lastDistance;
+                if (trmenu.mission != 0) {
+                    trmenu.distance += (float)GPS.lastDistance;
+                    PlayerPrefs.SetFloat("trainmissiondistance", trmenu.distance);
+                    PlayerPrefs.Save();
+                }
                 if (startWalk.WALK==1) {
                     switch (hanginglogic.hangingzhuangtai) {
                         case 1:

@@ -46,7 +46,7 @@ public class tipshow : MonoBehaviour {
 		}
 		commonlogic.tip=0;
 		for(int i=0;i<40;i++){
-			if( GPS.GetDistance(missionx[i],missiony[i],GPS.presentX, GPS.presentY) <= 500){
+			if( GPS.GetDistance(missiony[i],missionx[i],GPS.presentY, GPS.presentX) <= 500){
 				
 				commonlogic.tip=1;
 			}
@@ -97,7 +97,7 @@ public class tipshow : MonoBehaviour {
 				missionmoney[i]=PlayerPrefs.GetInt("missionmoney"+i);
 				missionexp[i]=PlayerPrefs.GetInt("missionexp"+i);
 				missionjineng[i]=PlayerPrefs.GetInt("missionjineng"+i);
-				if( GPS.GetDistance(missionx[i],missiony[i],GPS.presentX, GPS.presentY) <= 500){
+				if( GPS.GetDistance(missiony[i],missionx[i],GPS.presentY, GPS.presentX) <= 500){
 					tmissionmoney+=missionmoney[i];
 					tmissionexp+=missionexp[i];
 					tmissionjineng+=missionjineng[i];
@@ -121,12 +121,15 @@ public class tipshow : MonoBehaviour {
 	}
 	
 	public void getmission(){
-
+		tmissionmoney=0;
+		tmissionexp=0;
+		tmissionjineng=0;
+		missionCount=0;
 		for(int i=0;i<40;i++){
 			missionmoney[i]=PlayerPrefs.GetInt("missionmoney"+i);
 			missionexp[i]=PlayerPrefs.GetInt("missionexp"+i);
 			missionjineng[i]=PlayerPrefs.GetInt("missionjineng"+i);
-			if( GPS.GetDistance(missionx[i],missiony[i],GPS.presentX, GPS.presentY) <= 500){
+			if( GPS.GetDistance(missiony[i],missionx[i],GPS.presentY, GPS.presentX) <= 500){
 				tmissionmoney+=missionmoney[i];
 				tmissionexp+=missionexp[i];
 				tmissionjineng+=missionjineng[i];
@@ -134,6 +137,7 @@ public class tipshow : MonoBehaviour {
 			}
 		}
 		counttotal=1;
+		missionfinish=1;
 		missionlogic.done=1;
 		missionlogic.reward=1;
 		PlayerPrefs.SetInt("done",1);
