@@ -158,6 +158,17 @@ public class refreshTotal : MonoBehaviour {
             if (GPS.presentDay != database.lastDay && GPS.phoneday != database.phonelastday) {
 
                 if (database.lastDay != 0) {
+                    if (GPS.presentDay - database.lastDay >= 7) {
+                        tipcomplain.level = 3;
+                    } else if (GPS.presentDay - database.lastDay >= 3) {
+                        tipcomplain.level = 2;
+                    } else if (GPS.presentDay - database.lastDay >= 2) {
+                        tipcomplain.level = 1;
+                    } else {
+                        tipcomplain.level = 0;
+                    }
+                    PlayerPrefs.SetInt("complain", tipcomplain.level);
+                    PlayerPrefs.Save();
                    
                             girlBehavour.water = 0;
                             PlayerPrefs.SetInt("water", girlBehavour.water);

@@ -9,7 +9,7 @@ public class tipback : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (tiplogic.tipmenu == 1) {
+        if (menuChangeLogic.TIPMENU == 1) {
             gameObject.renderer.enabled = true;
         } else {
             gameObject.renderer.enabled = false;

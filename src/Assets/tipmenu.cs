@@ -9,7 +9,7 @@ public class tipmenu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         if (mainLogic.MENU==0) {
-            if (tiplogic.tipmenu == 1) {
+            if (menuChangeLogic.TIPMENU == 1) {
                 tiplogic.zhuangtai = 1;
                 gameObject.renderer.enabled = true;
             } else {

@@ -24,9 +24,9 @@ public class menuTotal : MonoBehaviour {
 
 		if(Status == 0 ){
 			mainLogic.MENU = 1 ;
-			tiplogic.tipmenu = 0 ;
+			menuChangeLogic.TIPMENU = 0 ;
 			menu2.MENU = 0 ; //关闭后施法菜单
-			tiplogic.tipmenu = 0 ; //关闭tip
+			menuChangeLogic.TIPMENU = 0 ; //关闭tip
 			missionfinishmenu.fmissionmenu = 0 ;
 		}
 
@@ -34,7 +34,7 @@ public class menuTotal : MonoBehaviour {
 			mainLogic.MENU = 0 ;
 			menu2.MENU = 0 ;
 			hanginglogic.hangingmenu = 0 ;
-			tiplogic.tipmenu = 0 ;
+			menuChangeLogic.TIPMENU = 0 ;
 			missionfinishmenu.fmissionmenu = 0 ;
 		}
 		print( mainLogic.MENU );
