@@ -93,13 +93,17 @@ public static class Host {
 		return o.ToString();
 	}
 
-	// the sprites in view: renderers that are on and not faded out, the NGUI panels open and NGUI sprites that are on
+	// the sprites in view: renderers that are on, not faded out and not moved out of the picture (scripts park them
+	// at -100 or 99999), the NGUI panels open and NGUI sprites that are on
 	static string Sprites() {
 		StringWriter o = new StringWriter();
 		o.Write("sprites:");
 		foreach (GameObject g in Player.objects) {
 			SpriteRenderer r = g.GetComponent<SpriteRenderer>();
-			if (g.activeSelf && r != null && r.enabled && r.material.color.a > 0.01f) o.Write(" " + g.name);
+			Vector3 at = g.transform.position;
+			if (g.activeSelf && r != null && r.enabled && r.material.color.a > 0.01f && Math.Abs(at.x) < 90 && Math.Abs(at.y) < 90) {
+				o.Write(" " + g.name + (r.sprite != null && r.sprite.name != g.name ? "=" + r.sprite.name : ""));
+			}
 		}
 		o.Write("\npanels:");
 		foreach (GameObject g in Player.objects) {

@@ -32,6 +32,9 @@ public static class Scenes {
 		"fatkind2", "fatkind3", "fatkind4", "fatkind5", "fatkind6", "fatkind7", "fatkind8", "fatkind9", "fatkind10", "fatkind11",
 		"ffmenu", "humenu", "hmenu", "camera2", "tmenu", "trmenu1", "trmenu2", "trmenu", "suremenu" };
 
+	// the widgets drawn with an NGUI atlas sprite
+	static readonly string[] atlasSprites = { "heart2", "tipbarr", "fatTips" };
+
 	// the scripts of the logo, the notice and the story; the garden holds every other one
 	static readonly string[] opening = { "LogoSplash", "startAnimationControl", "startCloud", "changegg", "loadFa", "bbackk" };
 
@@ -115,7 +118,7 @@ public static class Scenes {
 		g.AddComponent<BoxCollider2D>();
 		g.AddComponent<UILabel>();
 		g.AddComponent<UI2DSprite>().sprite2D = new Sprite { name = name };
-		g.AddComponent<UISprite>();
+		if (scriptNames.Any(atlasSprites.Contains)) g.AddComponent<UISprite>();
 		if (scriptNames.Any(panels.Contains)) g.AddComponent<UIPanel>();
 		g.AddComponent<UISlider>();
 		g.AddComponent<Animator>();

@@ -24,9 +24,9 @@ public class TipTests {
 		}
 		Assert.Equal("2", game.Saved("complain"));
 		Assert.Equal("树的能量不足了,快施肥", Game.Text(open, "tip5word"));
-		// the tips stand in order: the partners tip (3) and the hungry tip (5) come before the talk, whatever the weather
-		Assert.Contains(" TipSlot3 ", Game.Line(open, "ui sprites"));
-		Assert.Contains(" TipSlot5 ", Game.Line(open, "ui sprites"));
+		// a slot for each tip that is on: hungry (5), the talk (9), the complaint (10); not the partners (3)
+		foreach (string slot in new[] { " TipSlot5 ", " TipSlot9 ", " TipSlot10 " }) Assert.Contains(slot, Game.Line(open, "ui sprites"));
+		Assert.DoesNotContain(" TipSlot3 ", Game.Line(open, "ui sprites"));
 
 		using Game later = Garden();
 		string night = later.Start("frames 70; frames 1", tz: Zone(3))[^1];
