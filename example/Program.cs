@@ -31,6 +31,7 @@ public static class Host {
 		}
 		Player.Broadcast("OnApplicationQuit");
 		PlayerPrefs.Save(); // Unity writes PlayerPrefs when the app quits
+		Console.WriteLine(Screen());
 		return 0;
 	}
 
@@ -117,6 +118,34 @@ public static class Host {
 			if (!g.activeSelf) continue;
 			if (ui != null && ui.enabled && ui.color.a > 0.01f) o.Write(" " + g.name + (ui.sprite2D != null && ui.sprite2D.name != g.name ? "=" + ui.sprite2D.name : ""));
 			else if (us != null && us.enabled && us.color.a > 0.01f) o.Write(" " + g.name);
+		}
+		o.Write("\n" + List("sliders", g => g.GetComponent<UISlider>() != null ? g.GetComponent<UISlider>().value.ToString("0.00", CultureInfo.InvariantCulture) : null));
+		o.Write("\n" + List("colours", g => {
+			UILabel lb = g.GetComponent<UILabel>();
+			if (lb == null || !lb.enabled || string.IsNullOrEmpty(lb.text) || (lb.color.r == 1 && lb.color.g == 1 && lb.color.b == 1)) return null;
+			return string.Format("#{0:X2}{1:X2}{2:X2}", (int)(lb.color.r * 255), (int)(lb.color.g * 255), (int)(lb.color.b * 255));
+		}));
+		o.Write("\n" + List("cameras", g => g.GetComponent<Camera>() != null && g.GetComponent<Camera>().enabled ? "" : null));
+		o.Write("\n" + List("lights", g => g.light.intensity != 1 ? g.light.intensity.ToString("0.00", CultureInfo.InvariantCulture) : null));
+		o.Write("\n" + List("music", g => {
+			AudioSource a = g.GetComponent<AudioSource>();
+			return a.isPlaying && a.clip != null ? a.clip.name + "@" + a.volume.ToString("0.0", CultureInfo.InvariantCulture) : null;
+		}));
+		o.Write("\n" + List("animators", g => Player.Parameters(g.GetComponent<Animator>())));
+		o.Write("\n" + List("scales", g => {
+			Vector3 sc = g.transform.localScale;
+			return sc.x == 1 && sc.y == 1 ? null : sc.x.ToString("0.###", CultureInfo.InvariantCulture) + "x" + sc.y.ToString("0.###", CultureInfo.InvariantCulture);
+		}));
+		return o.ToString();
+	}
+
+	// `title: name=value ...` for the active objects that have something to say
+	static string List(string title, Func<GameObject, string> value) {
+		StringWriter o = new StringWriter();
+		o.Write(title + ":");
+		foreach (GameObject g in Player.objects) {
+			string v = g.activeSelf ? value(g) : null;
+			if (v != null) o.Write(" " + g.name + (v.Length > 0 ? "=" + v : ""));
 		}
 		return o.ToString();
 	}

@@ -35,6 +35,10 @@ public static class Scenes {
 	// the widgets drawn with an NGUI atlas sprite
 	static readonly string[] atlasSprites = { "heart2", "tipbarr", "fatTips" };
 
+	// the bars that move an NGUI slider, and the cameras
+	static readonly string[] sliders = { "sunBar", "mrainBar", "hheartbar", "TemperatureBar" };
+	static readonly string[] cameras = { "camera1", "camera2" };
+
 	// the scripts of the logo, the notice and the story; the garden holds every other one
 	static readonly string[] opening = { "LogoSplash", "startAnimationControl", "startCloud", "changegg", "loadFa", "bbackk" };
 
@@ -120,11 +124,11 @@ public static class Scenes {
 		g.AddComponent<UI2DSprite>().sprite2D = new Sprite { name = name };
 		if (scriptNames.Any(atlasSprites.Contains)) g.AddComponent<UISprite>();
 		if (scriptNames.Any(panels.Contains)) g.AddComponent<UIPanel>();
-		g.AddComponent<UISlider>();
+		if (scriptNames.Any(sliders.Contains)) g.AddComponent<UISlider>();
 		g.AddComponent<Animator>();
 		g.AddComponent<AudioSource>();
 		g.AddComponent<Light>();
-		g.AddComponent<Camera>();
+		if (scriptNames.Any(cameras.Contains)) g.AddComponent<Camera>();
 		g.AddComponent<Rigidbody2D>();
 		g.AddComponent<WheelJoint2D>();
 		g.AddComponent<Tree>();

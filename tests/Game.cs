@@ -25,10 +25,14 @@ public sealed class Game : IDisposable {
 			if (System.Text.RegularExpressions.Regex.IsMatch(line, "^level -?[0-9]+$")) screens.Add(line);
 			else if (screens.Count > 0) screens[screens.Count - 1] += "\n" + line;
 		}
-		return screens.ToArray();
+		AtQuit = screens[^1];
+		return screens.Take(screens.Count - 1).ToArray();
 	}
 
 	public string Errors { get; private set; }
+
+	// what the screen showed as the app quit
+	public string AtQuit { get; private set; }
 
 	// the text of a widget on the screen, or null when it does not show
 	public static string Text(string screen, string name) {

@@ -160,7 +160,7 @@ namespace UnityEngine {
 	}
 
 	public class Animator : Behaviour {
-		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
+		internal readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 
 		public void SetInteger(string name, int value) { integers[name] = value; }
 

@@ -94,6 +94,14 @@ namespace UnityEngine {
 			Input.compass.trueHeading = degrees;
 		}
 
+		// the animator's parameters set, as "name:value,...", or null when none is
+		public static string Parameters(Animator animator) {
+			if (animator.integers.Count == 0) return null;
+			List<string> parts = new List<string>();
+			foreach (KeyValuePair<string, int> kv in animator.integers) parts.Add(kv.Key + ":" + kv.Value);
+			return string.Join(",", parts);
+		}
+
 		// an exception in one script is written once, as Unity's console would, and the frame goes on
 		internal static void Call(Component c, string name) {
 			Type type = c.GetType();

@@ -47,7 +47,7 @@ public class birdFly : MonoBehaviour
 		//读取小鸟x坐标
 		X=transform.position.x;
 		//判断天气情况与时间情况
-		if(((GPS.presentHour>14 && GPS.presentHour<21)||(GPS.presentHour>6 && GPS.phonehour<12)))
+		if(((GPS.phonehour>14 && GPS.phonehour<21)||(GPS.phonehour>6 && GPS.phonehour<12)))
 		{
 		if(zhuangtai==0)
 		{
