@@ -55,6 +55,11 @@ public class ProgressTests {
 		Assert.Equal("2", Game.Text(s[^1], "gameDays"));
 		Assert.Equal(Day.ToString(), game.Saved("startDay"));
 		Assert.Equal("31", game.Saved("lastY"));
+		// the map's 40 missions are placed once, within about 3 km of the first fix
+		for (int i = 0; i < 40; i++) {
+			Assert.InRange(double.Parse(game.Saved("mission" + i + "x"), System.Globalization.CultureInfo.InvariantCulture), 120.97, 121.03);
+			Assert.InRange(double.Parse(game.Saved("mission" + i + "y"), System.Globalization.CultureInfo.InvariantCulture), 30.97, 31.03);
+		}
 	}
 
 	[Fact]
