@@ -14,12 +14,12 @@ public sealed class Game : IDisposable {
 		}
 		info.Environment["TZ"] = tz;
 		using Process p = Process.Start(info);
-		Task<string> err = p.StandardError.ReadToEndAsync();
+		Task<string> errors = p.StandardError.ReadToEndAsync(); // read, so the host never waits on a full pipe
 		p.StandardInput.Write(commands.Replace("; ", "\n") + "\nquit\n");
 		p.StandardInput.Close();
 		string output = p.StandardOutput.ReadToEnd();
 		p.WaitForExit();
-		Errors = err.Result;
+		errors.Wait();
 		List<string> screens = new List<string>();
 		foreach (string line in output.Split('\n')) {
 			if (System.Text.RegularExpressions.Regex.IsMatch(line, "^level -?[0-9]+$")) screens.Add(line);
@@ -28,8 +28,6 @@ public sealed class Game : IDisposable {
 		AtQuit = screens[^1];
 		return screens.Take(screens.Count - 1).ToArray();
 	}
-
-	public string Errors { get; private set; }
 
 	// what the screen showed as the app quit
 	public string AtQuit { get; private set; }

@@ -4,12 +4,7 @@
 namespace GoogleMobileAds.Api {
 
 	public class AdSize {
-		public static readonly AdSize Banner = new AdSize(320, 50);
-
-		public int Width { get; private set; }
-		public int Height { get; private set; }
-
-		public AdSize(int width, int height) { Width = width; Height = height; }
+		public static readonly AdSize Banner = new AdSize();
 	}
 
 	public class AdRequest {
@@ -22,15 +17,11 @@ namespace GoogleMobileAds.Api {
 		// the banner of this run, for the host to show
 		public static BannerView current;
 
-		public string AdUnitId { get; private set; }
-		public AdPosition Position { get; private set; }
 		public bool Loaded { get; private set; }
 		public bool Shown { get; private set; }
 		public bool Destroyed { get; private set; }
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) {
-			AdUnitId = adUnitId;
-			Position = position;
 			current = this;
 		}
 

@@ -20,8 +20,6 @@ namespace UnityEngine {
 
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) {
 			this.name = name;
 			AddComponent<Transform>();
@@ -29,7 +27,6 @@ namespace UnityEngine {
 		}
 
 		public bool activeSelf { get { return active; } }
-		public bool activeInHierarchy { get { return active && Player.objects.Contains(this); } }
 
 		public void SetActive(bool value) { active = value; }
 
@@ -109,8 +106,6 @@ namespace UnityEngine {
 			set { euler = new Vector3(Wrap(value.x), Wrap(value.y), Wrap(value.z)); }
 		}
 
-		public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
-
 		static float Wrap(float angle) {
 			angle %= 360;
 			return angle < 0 ? angle + 360 : angle;
@@ -125,13 +120,9 @@ namespace UnityEngine {
 			place += new Vector3((float)x3, (float)y2, (float)z3);
 		}
 
-		public void Translate(Vector3 translation) { Translate(translation.x, translation.y, translation.z); }
-
 		public void Rotate(float xAngle, float yAngle, float zAngle) {
 			localEulerAngles = euler + new Vector3(xAngle, yAngle, zAngle);
 		}
-
-		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
 	}
 
 	public class Material : Object {
@@ -163,11 +154,6 @@ namespace UnityEngine {
 		internal readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 
 		public void SetInteger(string name, int value) { integers[name] = value; }
-
-		public int GetInteger(string name) {
-			int value;
-			return integers.TryGetValue(name, out value) ? value : 0;
-		}
 	}
 
 	public class Camera : Behaviour {

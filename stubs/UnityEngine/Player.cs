@@ -89,11 +89,6 @@ namespace UnityEngine {
 			if (Input.location.status == LocationServiceStatus.Initializing) Input.location.status = LocationServiceStatus.Running;
 		}
 
-		public static void Heading(float degrees) {
-			Input.compass.magneticHeading = degrees;
-			Input.compass.trueHeading = degrees;
-		}
-
 		// the animator's parameters set, as "name:value,...", or null when none is
 		public static string Parameters(Animator animator) {
 			if (animator.integers.Count == 0) return null;

@@ -1,6 +1,6 @@
 // Stand-in for Unity 4's engine services the game's scripts call (UnityEngine.Application, Screen, GUI,
 // PlayerPrefs, Random, Input, Debug): only what the scripts use, with Unity's names. The device parts
-// (location, compass) are fed by the host through Player.
+// (location, compass) stand in for the phone: the host feeds location fixes through Player; the compass points north.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,7 +15,6 @@ namespace UnityEngine {
 		public static bool runInBackground;
 
 		public static SystemLanguage systemLanguage { get { return Player.language; } }
-		public static int loadedLevel { get { return Player.level; } }
 
 		// as in Unity, the new level replaces the old one after the present frame
 		public static void LoadLevel(int index) { Player.pendingLevel = index; }
@@ -87,18 +86,14 @@ namespace UnityEngine {
 			return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
 		}
 
-		public static float GetFloat(string key) { return GetFloat(key, 0); }
-
-		public static float GetFloat(string key, float defaultValue) {
+		public static float GetFloat(string key) {
 			object v;
-			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
+			return Values.TryGetValue(key, out v) && v is float ? (float)v : 0;
 		}
 
 		public static void SetInt(string key, int value) { Values[key] = value; }
 
 		public static void SetFloat(string key, float value) { Values[key] = value; }
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
 		public static void Save() {
 			if (Player.prefsFile == null) return;
@@ -128,7 +123,7 @@ namespace UnityEngine {
 	public enum LocationServiceStatus { Stopped, Initializing, Running, Failed }
 
 	public struct LocationInfo {
-		public float latitude, longitude, altitude, horizontalAccuracy;
+		public float latitude, longitude;
 		public double timestamp;
 	}
 
@@ -136,29 +131,22 @@ namespace UnityEngine {
 	public class LocationService {
 		public LocationServiceStatus status { get; internal set; }
 		public LocationInfo lastData { get; internal set; }
-		public bool isEnabledByUser { get { return true; } }
 
 		public void Start() {
 			if (status == LocationServiceStatus.Stopped) status = LocationServiceStatus.Initializing;
 		}
-
-		public void Stop() { status = LocationServiceStatus.Stopped; }
 	}
 
-	// the phone's compass: the host feeds its heading
+	// the phone's compass: it stays at north
 	public class Compass {
 		public bool enabled;
-		public float magneticHeading { get; internal set; }
-		public float trueHeading { get; internal set; }
+		public float magneticHeading;
 	}
 
 	public struct Touch {
-		public int fingerId;
-		public Vector2 position;
 	}
 
 	public struct AccelerationEvent {
-		public Vector3 acceleration;
 	}
 
 	public static class Input {
