@@ -100,6 +100,7 @@ public static class Scenes {
 		for (int i = 1; i <= 31; i++) Make("ll" + i, "Untagged");
 		for (int i = 2; i <= 5; i++) Make("l" + i, "Untagged");
 		for (int i = 1; i <= 24; i++) Make("Tree" + i, "Untagged");
+		Player.objects.Find(g => g.name == "district2").transform.position = new Vector3(30, 30, 0); // the map's district, where the marker stands at 0.03 N 0.03 E
 	}
 
 	// logic scripts are created first, so their frame runs before the widgets that show it

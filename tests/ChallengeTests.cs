@@ -102,4 +102,16 @@ public class ChallengeTests {
 		string[] s = game.Start("frames 70; send menuChangeLogic openMap; gps " + lat + " 121.1 " + T + "; frames 1; tap tipshow");
 		Assert.Equal(near, !s[^1].Contains("nothing to tap: tipshow"));
 	}
+
+	[Fact]
+	public void WalkingOntoTheDistrictFindsIt() {
+		using Game game = Garden();
+		game.Start("frames 70; gps 0 0; frames 2");
+		Assert.True(game.Saved("pointCount") is null or "0");
+		game.Start("frames 70; gps 0 0; frames 2; gps 0.03 0.03; frames 2");
+		Assert.Equal("1", game.Saved("pointCount"));
+		Assert.Equal("30", game.Saved("pointx0"));
+		Assert.Equal("30", game.Saved("pointy0"));
+		Assert.Contains(" district2 ", Game.Line(game.Start("frames 70; show")[^1], "sprites"));
+	}
 }

@@ -65,4 +65,20 @@ public class TipTests {
 		game.Start("frames 70; gps 31.0 121.0 " + T);
 		Assert.Equal(level, game.Saved("complain"));
 	}
+
+	[Fact]
+	public void NearbyMissionTipShowsOnlyWithin500Metres() {
+		using Game game = Garden(("mission0x", "float", 121.0f), ("mission0y", "float", 31.0f));
+		string[] s = game.Start("frames 70; gps " + Lat(300) + " 121.0 " + T + "; frames 2; show; gps " + Lat(700) + " 121.0 " + (T + 300) + "; frames 2; show");
+		string near = s[^4], far = s[^1];
+		Assert.Equal("附近有可完成的任务，去地图看看!", Game.Text(near, "tip4word"));
+		Assert.Contains(" TipSlot4 ", Game.Line(near, "ui sprites"));
+		Assert.Null(Game.Text(far, "tip4word"));
+		Assert.DoesNotContain(" TipSlot4 ", Game.Line(far, "ui sprites"));
+		foreach (string screen in new[] { near, far }) Assert.DoesNotContain(" TipSlot11 ", Game.Line(screen, "ui sprites"));
+	}
+
+	static string Lat(double metres) {
+		return (31.0 + metres / 111319.49).ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
 }

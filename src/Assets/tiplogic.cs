@@ -1,7 +1,7 @@
 using UnityEngine;
 public class tiplogic : MonoBehaviour {
     public static int tipmenu;
-    public static int[] tip=new int[11];
+    public static int[] tip=new int[12];
     public static int zhuangtai;
     public static int tipcount;
     int tipnextcount;
@@ -44,6 +44,7 @@ public class tiplogic : MonoBehaviour {
         else {
             tip[(int)tipkind.ONEHUN] = 0;
         }
+        tip[(int)tipkind.MISSION] = commonlogic.tip;
         tip[(int)tipkind.DIANGONG] = 1;
         if (tipcomplain.level > 0) {
             tip[(int)tipkind.COMPLAIN] = 1;
