@@ -34,7 +34,8 @@ public class GrowthTests {
 	[Fact]
 	public void FertilizerFeedsTakesItsCostAndBecomesTheHistory() {
 		using Game game = Garden();
-		string[] s = game.Start("frames 70; send fatkind fat2; send menuChangeLogic openfat; show");
+		string[] s = game.Start("frames 70; show; send fatkind fat2; send menuChangeLogic openfat; show");
+		Assert.DoesNotContain(" fatHistory", Game.Line(s[2], "ui sprites")); // no history yet, the menu closed
 		Assert.Equal("300", game.Saved("health"));
 		Assert.Equal("9700", game.Saved("money"));
 		Assert.Equal("90", game.Saved("sun"));
@@ -90,13 +91,21 @@ public class GrowthTests {
 		// the second click within the cool-down is held back
 		Assert.Equal("2", game.Saved("level2"));
 		Assert.Equal("2", game.Saved("level0"));
-		// each level costs the new level times 1000
-		Assert.Equal("6000", game.Saved("money"));
+		// each level costs the level it is raised from times 1000
+		Assert.Equal("8000", game.Saved("money"));
 		Assert.Equal("1", game.Saved("hangingzhuangtai"));
 		Assert.Equal("Level:2", Game.Text(s[^1], "hlevel3"));
 		Assert.Equal("100", Game.Text(s[^1], "hhang3"));
 		Assert.Equal("100/200", Game.Text(s[^1], "sunBar"));
 		Assert.Equal("20", Game.Text(s[^1], "startWalk_5"));
+	}
+
+	[Fact]
+	public void LevelUpButtonChargesThePriceItChecked() {
+		using Game game = Garden(("money", "float", 1500f));
+		game.Start("frames 70; tap expclick; tap LevelUpButton; frames 1");
+		Assert.Equal("2", game.Saved("level5"));
+		Assert.Equal("500", game.Saved("money"));
 	}
 
 	[Fact]

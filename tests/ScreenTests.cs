@@ -38,6 +38,15 @@ public class ScreenTests {
 		Assert.False(Shows(s[^1], "sprites", "friendmenu"));
 	}
 
+	[Fact]
+	public void GetTreeButtonShowsOnlyOnAFriendsPage() {
+		using Game game = Garden();
+		string[] s = game.Start("frames 70; tap menuTotal; tap pageup; show; tap pagedown; show");
+		Assert.True(Shows(s[4], "sprites", "gettree"));
+		Assert.False(Shows(s[^1], "sprites", "gettree"));
+		Assert.True(Shows(s[^1], "sprites", "PageMarker0"));
+	}
+
 	[Theory]
 	[InlineData(25f, "#EE4A26")]
 	[InlineData(15f, "#27CFF3")]

@@ -71,7 +71,7 @@ public class hungry : MonoBehaviour {
 			}		
 		}
 
-		if(database.health<200){
+		if(database.health<200&&database.health>0){
 			if(control==0)
 			control=1;
 		}else if(database.health<=0)

@@ -281,6 +281,7 @@ public class fatUseButton : MonoBehaviour {
 		}else{
 			if( ui != null ) ui.enabled = false;
 			if( gameObject.collider2D != null ) gameObject.collider2D.enabled = false;
+			if( lb != null ) lb.enabled = false;
 		}
 	}
 }

@@ -61,7 +61,7 @@ public class menutreeword : MonoBehaviour {
 				GUI.color = new Color(125/255f,91/255f,54/255f,1f);
 				if(refreshTotal.level[0]<database.levelmax){
 				if(refreshTotal.exp[0]>=refreshTotal.expmax[0]&&refreshTotal.level[0]>0){
-				if(database.health<1000){
+				if(refreshTotal.health[0]<1000){
 				GUI.Label(new Rect(550 * ccamera.RATE,600 * ccamera.RATE,600 * ccamera.RATE, 100 * ccamera.RATE),levelmission.describe+"");}
 				}
 				else
@@ -87,7 +87,7 @@ public class menutreeword : MonoBehaviour {
 				GUI.color = new Color(125/255f,91/255f,54/255f,1f);
 				if(refreshTotal.level[1]<database.levelmax){
 				if(refreshTotal.exp[1]>=refreshTotal.expmax[1]&&refreshTotal.level[1]>0){
-				if(database.health<1000){
+				if(refreshTotal.health[1]<1000){
 				GUI.Label(new Rect(550 * ccamera.RATE,600 * ccamera.RATE,600 * ccamera.RATE, 100 * ccamera.RATE),levelmission.describe+"");}
 				}
 				else
@@ -113,7 +113,7 @@ public class menutreeword : MonoBehaviour {
 				GUI.color = new Color(125/255f,91/255f,54/255f,1f);
 				if(refreshTotal.level[2]<database.levelmax){
 				if(refreshTotal.exp[2]>=refreshTotal.expmax[2]&&refreshTotal.level[2]>0){
-				if(database.health<1000){
+				if(refreshTotal.health[2]<1000){
 				GUI.Label(new Rect(550 * ccamera.RATE,600 * ccamera.RATE,600 * ccamera.RATE, 100 * ccamera.RATE),levelmission.describe+"");}
 				}
 				else
@@ -139,7 +139,7 @@ public class menutreeword : MonoBehaviour {
 				GUI.color = new Color(125/255f,91/255f,54/255f,1f);
 				if(refreshTotal.level[3]<database.levelmax){
 				if(refreshTotal.exp[3]>=refreshTotal.expmax[3]&&refreshTotal.level[3]>0){
-				if(database.health<1000){
+				if(refreshTotal.health[3]<1000){
 				GUI.Label(new Rect(550 * ccamera.RATE,600 * ccamera.RATE,600 * ccamera.RATE, 100 * ccamera.RATE),levelmission.describe+"");}
 				}
 				else
@@ -165,7 +165,7 @@ public class menutreeword : MonoBehaviour {
 				GUI.color = new Color(125/255f,91/255f,54/255f,1f);
 				if(refreshTotal.level[4]<database.levelmax){
 				if(refreshTotal.exp[4]>=refreshTotal.expmax[4]&&refreshTotal.level[4]>0){
-				if(database.health<1000){
+				if(refreshTotal.health[4]<1000){
 				GUI.Label(new Rect(550 * ccamera.RATE,600 * ccamera.RATE,600 * ccamera.RATE, 100 * ccamera.RATE),levelmission.describe+"");}
 				}
 				else

@@ -49,8 +49,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv1(){
 		if (database.money >= hanginglogic.level [0] * 1000 && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [0] ++;				
 			database.money -= hanginglogic.level [0] * 1000;				
+			hanginglogic.level [0] ++;				
 			PlayerPrefs.SetInt ("level0", hanginglogic.level [0]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				
@@ -64,8 +64,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv2(){
 		if (database.money >= hanginglogic.level [1] * 1000  && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [1] ++;				
 			database.money -= hanginglogic.level [1] * 1000;				
+			hanginglogic.level [1] ++;				
 			PlayerPrefs.SetInt ("level1", hanginglogic.level [1]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				
@@ -79,8 +79,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv3(){
 		if (database.money >= hanginglogic.level [2] * 1000  && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [2] ++;				
 			database.money -= hanginglogic.level [2] * 1000;				
+			hanginglogic.level [2] ++;				
 			PlayerPrefs.SetInt ("level2", hanginglogic.level [2]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				
@@ -94,8 +94,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv4(){
 		if (database.money >= hanginglogic.level [3] * 1000  && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [3] ++;				
 			database.money -= hanginglogic.level [3] * 1000;				
+			hanginglogic.level [3] ++;				
 			PlayerPrefs.SetInt ("level3", hanginglogic.level [3]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				
@@ -109,8 +109,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv5(){
 		if (database.money >= hanginglogic.level [4] * 1000  && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [4] ++;				
 			database.money -= hanginglogic.level [4] * 1000;				
+			hanginglogic.level [4] ++;				
 			PlayerPrefs.SetInt ("level4", hanginglogic.level [4]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				
@@ -124,8 +124,8 @@ public class hanginghaha : MonoBehaviour {
 	public void lv6(){
 		if (database.money >= hanginglogic.level [5] * 1000  && cd ==0) {				
 			playPiano ();				
-			hanginglogic.level [5] ++;				
 			database.money -= hanginglogic.level [5] * 1000;				
+			hanginglogic.level [5] ++;				
 			PlayerPrefs.SetInt ("level5", hanginglogic.level [5]);				
 			PlayerPrefs.Save ();				
 			PlayerPrefs.SetFloat ("money", database.money);				

@@ -12,7 +12,7 @@ public class gettree : MonoBehaviour {
 		{
 			if(mainLogic.MAINMENU==0)
 			{
-				if(refreshTotal.level[treemenu.page-1]==0)
+				if(treemenu.page>0&&refreshTotal.level[treemenu.page-1]==0)
 				{
 					gameObject.renderer.enabled=true;
 					if(gameObject.collider2D!=null)

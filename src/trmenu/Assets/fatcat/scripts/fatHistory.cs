@@ -24,7 +24,7 @@ public class fatHistory : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		sp.sprite2D = s[history-1];
+		if(history > 0) sp.sprite2D = s[history-1];
 		if( menuChangeLogic.FATMENU == 1)
 		{
 			sp.enabled = true;
