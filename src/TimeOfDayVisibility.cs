@@ -8,6 +8,7 @@ string s;
 	// Use this for initialization
 	void Start () {
 		s=this.gameObject.tag;
+		sleepTime=PlayerPrefs.GetInt("sleepTime");
 	}
 	// Update is called once per frame
 	void Update () {
@@ -18,7 +19,7 @@ string s;
 			}else if(p<0.4){
 					sleepTime=23;
 			}else if(p<0.6){
-				sleepTime=0;
+				sleepTime=24;
 			}else if(p<0.8){
 				sleepTime=1;
 			}else{

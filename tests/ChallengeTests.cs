@@ -21,6 +21,7 @@ public class ChallengeTests {
 		string[] s = game.Start("frames 70; send menuChangeLogic opentrain; gps 31.0 121.0 " + T + "; send trmenu startMission" + Fixes(T, 5, 12) + "; show");
 		Assert.Equal("剩余距离:  10000M", Game.Text(s[4], "timeordistance"));
 		Assert.StartsWith("剩余距离:  7773M", Game.Text(s[5], "timeordistance"));
+		Assert.Equal("已用时间:  12分钟", Game.Text(s[5], "traindoword"));
 		Assert.Equal("已完成", Game.Text(s[^1], "timeordistance"));
 		Assert.Contains(" trmenu ", Game.Line(s[^1], "panels"));
 		s = game.Start("frames 70; gps 31.1 121.0 " + (T + 3600) + "; send trmenu startMission; frames 1");
@@ -30,6 +31,15 @@ public class ChallengeTests {
 		game.Start("frames 70; " + Challenge(T + 86400, 8));
 		Assert.Equal("10040", game.Saved("money"));
 		Assert.Equal("40", game.Saved("target3"));
+	}
+
+	[Fact]
+	public void TheChosenChallengeIsTheOneStarted() {
+		using Game game = Garden();
+		string[] s = game.Start("frames 70; send menuChangeLogic opentrain; send trmenu menu1; gps 31.0 121.0 " + T + "; send trmenu startMission" + Fixes(T, 1, 12));
+		Assert.Equal("1", game.Saved("trainmission"));
+		Assert.Equal("剩余时间:  18分钟", Game.Text(s[^1], "timeordistance"));
+		Assert.StartsWith("已行走距离:  2226M", Game.Text(s[^1], "traindoword"));
 	}
 
 	[Fact]
@@ -83,10 +93,11 @@ public class ChallengeTests {
 	[Fact]
 	public void MapMissionNearbyPaysItsGoldAndExp() {
 		using Game game = Map();
-		string[] s = game.Start("frames 70; send menuChangeLogic openMap; gps 31.1 121.1 " + T + "; frames 1; show; tap tipshow; send tipshow getmission; frames 6");
+		string[] s = game.Start("frames 70; send menuChangeLogic openMap; gps 31.1 121.1 " + T + "; frames 1; show; tap tipshow; tap tipshow; send tipshow getmission; frames 6");
 		Assert.Contains(" tipshow ", Game.Line(s[5], "sprites"));
-		Assert.Contains("gui: 金钱奖励:1500", s[6]);
-		Assert.Contains("gui: 经验奖励:250", s[6]);
+		// a second tap shows the same reward
+		Assert.Contains("gui: 金钱奖励:1500", s[7]);
+		Assert.Contains("gui: 经验奖励:250", s[7]);
 		// the mission's gold, and the daily reward that getmission takes with it
 		Assert.Equal("6500", game.Saved("money"));
 		Assert.Equal("250", game.Saved("Exp"));

@@ -135,6 +135,8 @@ public class ProgressTests {
 		Assert.Equal("0", game.Saved("done"));
 		Assert.Equal(Day.ToString(), game.Saved("lastDay"));
 		Assert.NotEqual("99", game.Saved("temperature"));
+		// seed 1 rolls a snow day, which the next start keeps
+		Assert.Equal("3", game.Saved("realweather"));
 	}
 
 	[Fact]

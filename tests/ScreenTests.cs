@@ -83,10 +83,32 @@ public class ScreenTests {
 		using Game game = Garden(("myLevel", "int", 3), ("sun", "float", 50f), ("rain", "float", 50f), ("worm", "int", 2));
 		string[] s = game.Start("frames 70; frames 2; show; send girlBehavour dwater; send wormmove kill; frames 1", tz: TipTests.Zone(10));
 		foreach (string companion in new[] { "girlBehavour", "birdFly", "NestTracker" }) Assert.True(Shows(s[3], "sprites", companion));
+		// at level 3 in the morning she sits, cries or cries sitting down
+		Assert.Matches(" girlBehavour=behavior:(-1|5|6) ", Game.Line(s[3], "animators"));
 		Assert.Equal(110, int.Parse(Game.Text(s[^1], "sunBar").Split('/')[0]) + int.Parse(Game.Text(s[^1], "mrainBar").Split('/')[0]));
 		Assert.Equal("1", game.Saved("worm"));
 		using Game young = Garden();
 		Assert.False(Shows(young.Start("frames 70; frames 2; show")[^1], "sprites", "girlBehavour"));
+	}
+
+	[Fact]
+	public void BirdFliesOutAgainAfterRestingAtTheNest() {
+		using Game game = Garden(("myLevel", "int", 3));
+		string[] s = game.Start("frames 70" + string.Concat(Enumerable.Repeat("; frames 100; show", 10)), tz: TipTests.Zone(10));
+		// resting at the nest it only sits (3) or stands (4); flying off (0) or the other moves (11, 22) come after
+		Assert.Contains(s.Where(screen => screen.Contains("\nanimators:")), screen => System.Text.RegularExpressions.Regex.IsMatch(Game.Line(screen, "animators"), " birdFly=move:(0|11|22) "));
+	}
+
+	[Fact]
+	public void SleepTimeIsPickedOnceAndKept() {
+		using Game game = Garden();
+		game.Start("frames 70; frames 1", seed: 3); // seed 3 picks midnight
+		Assert.Equal("24", game.Saved("sleepTime"));
+		// asleep from 2 o'clock: at 1 the evening still shows
+		using Game late = Garden(("sleepTime", "int", 1));
+		string s = late.Start("frames 70; frames 1; show", tz: TipTests.Zone(1))[^1];
+		Assert.True(Shows(s, "sprites", "TimeOfDayVisibility"));
+		Assert.False(Shows(s, "sprites", "TimeOfDayVisibility_3"));
 	}
 
 	[Theory]

@@ -382,7 +382,6 @@ public class girlBehavour : MonoBehaviour {
 			}	
 			}
 		}
-		state=MUSIC;
 		switch(state){
 		case HOME:move=0;a.SetInteger("behavior",SIT);break;
 		case SIT:a.SetInteger("behavior",SIT);move=1;

@@ -64,7 +64,7 @@ public class refreshTotal : MonoBehaviour {
 
     void Update() {
         soundCount++;
-        if (moneyBegin == 1 || sunBegin == 1 || expBegin == 1 || rainBegin == 1) {
+        if ((moneyBegin == 1 || sunBegin == 1 || expBegin == 1 || rainBegin == 1) && soundCount % 5 == 0) {
             playgold();
         }
         if (finishRequested == 1) {
@@ -252,14 +252,14 @@ public class refreshTotal : MonoBehaviour {
                 int ll = (int)Random.Range(0, 101);
                 if (ll < 31) {
                     GPS.realweather = 3;
-                    PlayerPrefs.SetInt("realweather", 1);
-                    PlayerPrefs.Save();
                     database.temperature = Random.Range(-20, 0);
                 } else if (database.sun >= database.rain) {
                     GPS.realweather = 1;
                 } else {
                     GPS.realweather = 2;
                 }
+                PlayerPrefs.SetInt("realweather", GPS.realweather);
+                PlayerPrefs.Save();
                 PlayerPrefs.SetInt("menuweather", menuweather);
                 PlayerPrefs.Save();
                 PlayerPrefs.SetFloat("temperature", database.temperature);

@@ -93,6 +93,10 @@ public class tipshow : MonoBehaviour {
 
 	void OnMouseDown(){
 		if(commonlogic.MENU==2){
+			tmissionmoney=0;
+			tmissionexp=0;
+			tmissionjineng=0;
+			missionCount=0;
 			for(int i=0;i<40;i++){
 				missionmoney[i]=PlayerPrefs.GetInt("missionmoney"+i);
 				missionexp[i]=PlayerPrefs.GetInt("missionexp"+i);

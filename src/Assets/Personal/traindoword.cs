@@ -39,7 +39,7 @@ public class traindoword : MonoBehaviour {
 
 				lb.text="已用时间:  "+limit1+"天 "+limit2+"小时 "+limit3+"分钟";
 			}
-			else if((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime)))>60)
+			else if((GPS.presentMinute-(int)(trmenu.starttime))>60)
 			{
 				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/60;
 				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%60;
@@ -61,7 +61,7 @@ public class traindoword : MonoBehaviour {
 				
 				lb.text="已用时间:  "+limit1+"天 "+limit2+"小时 "+limit3+"分钟";
 			}
-			else if((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime)))>60)
+			else if((GPS.presentMinute-(int)(trmenu.starttime))>60)
 			{
 				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/60;
 				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%60;

@@ -236,7 +236,7 @@ public class trmenu : MonoBehaviour {
 			PlayerPrefs.SetFloat("trainmissiondistance",distance);
 			PlayerPrefs.Save();
 
-			mission=4;
+			mission=menu;
 			PlayerPrefs.SetInt("trainmission",mission);
 			PlayerPrefs.Save();
 

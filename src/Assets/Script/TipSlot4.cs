@@ -40,7 +40,7 @@ public class TipSlot4 : MonoBehaviour {
 			}
 			if(lb!=null)
 			{
-				lb.text=string.Empty;
+				lb.enabled=false;
 			}
 		}
 	}

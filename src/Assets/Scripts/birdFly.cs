@@ -202,6 +202,7 @@ public class birdFly : MonoBehaviour
 					standBack=0;
 					animator.SetInteger("move",1);
 					move=1;
+					zhuangtai=0;
 			
 				}
 				}

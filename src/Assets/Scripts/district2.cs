@@ -22,10 +22,10 @@ public class district2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		x1=transform.localPosition.x-1.0f;
-		x2=transform.localPosition.x+1.0f;
-		y1=transform.localPosition.y-1.0f;
-		y2=transform.localPosition.y+1.0f;
+		x1=transform.position.x-1.0f;
+		x2=transform.position.x+1.0f;
+		y1=transform.position.y-1.0f;
+		y2=transform.position.y+1.0f;
 		for(int i=0;i<database.pointCount;i++)
 		{
 			if(database.pointx[i]<x2 && database.pointx[i]>x1 && 

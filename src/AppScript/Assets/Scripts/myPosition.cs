@@ -23,7 +23,7 @@ public class myPosition : MonoBehaviour {
 	
 	if(GPS.presentX!=0)
 	{
-	mPosition.Set((float)(GPS.presentX*GPS.mapRate),(float)(GPS.presentY*GPS.mapRate),0);
+	mPosition.Set((float)(GPS.presentX*GPS.mapRate)+sx,(float)(GPS.presentY*GPS.mapRate)+sy,0);
 	transform.position = mPosition;
 	}
 	
