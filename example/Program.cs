@@ -52,6 +52,7 @@ public static class Host {
 				Player.Frame();
 				return Screen();
 			case "gps":
+				if (word.Length < 3) return Screen() + "\nusage: gps LAT LON [TIME]";
 				double time = word.Length > 3 ? Time(word[3]) : DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0;
 				Player.Fix(float.Parse(word[1], CultureInfo.InvariantCulture), float.Parse(word[2], CultureInfo.InvariantCulture), time);
 				Player.Frame();
