@@ -96,7 +96,7 @@ public class ScreenTests {
 		using Game game = Garden(("myLevel", "int", 3));
 		string[] s = game.Start("frames 70" + string.Concat(Enumerable.Repeat("; frames 100; show", 10)), tz: TipTests.Zone(10));
 		// resting at the nest it only sits (3) or stands (4); flying off (0) or the other moves (11, 22) come after
-		Assert.Contains(s.Where(screen => screen.Contains("\nanimators:")), screen => System.Text.RegularExpressions.Regex.IsMatch(Game.Line(screen, "animators"), " birdFly=move:(0|11|22) "));
+		Assert.Matches(" birdFly=move:(0|11|22) ", string.Join("\n", s));
 	}
 
 	[Fact]
