@@ -9,7 +9,7 @@ public class rainword : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(tiplogic.tip[1]==1)
+		if(tiplogic.tip[(int)tipkind.HOT]==1)
 		{
 		
 		if(database.rain>0)

@@ -11,7 +11,7 @@ public class saywhat : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(tiplogic.tip[9]==1)
+		if(tiplogic.tip[(int)tipkind.DIANGONG]==1)
 		{
 		switch(GPS.phonehour)
 		{

@@ -9,7 +9,7 @@ public class sunword : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(tiplogic.tip[0]==1)
+		if(tiplogic.tip[(int)tipkind.COOL]==1)
 		{
 			
 		if(database.sun>0)

@@ -9,7 +9,7 @@ public class tip4word : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(tiplogic.tip[4]==1)
+		if(tiplogic.tip[(int)tipkind.MISSION]==1)
 		{
 			lb.text="附近有可完成的任务，去地图看看!";
 		}

@@ -9,7 +9,7 @@ public class tip5word : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(tiplogic.tip[5]==1)
+		if(tiplogic.tip[(int)tipkind.ONEHUN]==1)
 		{
 			lb.text="树的能量不足了,快施肥";
 			if(database.health<=0)
