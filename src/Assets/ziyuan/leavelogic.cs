@@ -4,7 +4,7 @@ public class leavelogic : MonoBehaviour {
 	public static int[] leavekind;
 	public static float[] scales;
 	public static int[] rotations;
-	int day;
+	int hour;
 	int level;
 	int count;
 	void Start () {
@@ -12,7 +12,7 @@ public class leavelogic : MonoBehaviour {
 	leavekind = new int[40];
 	scales= new float[40];
 	rotations = new int[40];
-		day = PlayerPrefs.GetInt ("dayday");
+		hour = PlayerPrefs.GetInt ("dayday");
 		level = PlayerPrefs.GetInt ("levellevel");
 		for(int i=0;i<40;i++)
 		{
@@ -25,7 +25,7 @@ public class leavelogic : MonoBehaviour {
 	}
 
 	void Update () {
-		if (this.day!=GPS.presentHour&&GPS.presentHour!=0)
+		if (this.hour!=GPS.presentHour&&GPS.presentHour!=0)
 				{
 			//这是加载一次新叶子，删除旧叶子
 		for (int i = 0; i < 40; i++) {
@@ -33,15 +33,15 @@ public class leavelogic : MonoBehaviour {
 						scales[i] = 0;
 						rotations[i]=0;
 					}
-			int c = GPS.presentHour - this.day;
-			this.day = GPS.presentHour;
+			int hours = GPS.presentHour - this.hour;
+			this.hour = GPS.presentHour;
 			
-            PlayerPrefs.SetInt("dayday",this.day);
+            PlayerPrefs.SetInt("dayday",this.hour);
 			
 			PlayerPrefs.Save ();
 			for (int i = 0; i < 31; i++) {
 						if (fatkind.fat [i] != fatkind.fattotal) {
-								fatkind.fat [i] = fatkind.fat [i]-c;
+								fatkind.fat [i] = fatkind.fat [i]-hours;
 				if(fatkind.fat [i]<0)
 								{
 									fatkind.fat [i]=0;
