@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class TemperatureBar : MonoBehaviour {
 	UILabel child;
-	UISlider t;
+	UISlider temperature;
 	// Use this for initialization
 	void Start () {
 		child = gameObject.GetComponent<UILabel>();
-		t=gameObject.GetComponent<UISlider>();
+		temperature=gameObject.GetComponent<UISlider>();
 	}
 	
 	// Update is called once per frame
@@ -23,9 +23,9 @@ public class TemperatureBar : MonoBehaviour {
 			}
 			child.text=""+database.temperature;
 		}
-		if(t!=null)
+		if(temperature!=null)
 		{
-			t.value=(database.temperature+20)/60;
+			temperature.value=(database.temperature+20)/60;
 		}
 	}
 }
