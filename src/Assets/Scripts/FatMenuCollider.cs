@@ -13,9 +13,9 @@ public class FatMenuCollider : MonoBehaviour
 		void Update ()
 		{
 				if (menuChangeLogic.FATMENU == 1 && fatkind.fatmenu==0) {
-						((Collider2D)gameObject.collider2D).enabled = true;
+						gameObject.collider2D.enabled = true;
 				} else {
-						((Collider2D)gameObject.collider2D).enabled = false;
+						gameObject.collider2D.enabled = false;
 				}
 
 		}

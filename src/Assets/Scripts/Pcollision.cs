@@ -37,7 +37,7 @@ public class Pcollision : MonoBehaviour {
 		mname=gameObject.name;
 		districtWeather=PlayerPrefs.GetInt(mname);
 		
-		up = gameObject.GetComponent<SpriteRenderer>() as SpriteRenderer;
+		up = gameObject.GetComponent<SpriteRenderer>();
 		
 	}
 	

@@ -18,7 +18,7 @@ public class adaptscreen : MonoBehaviour
 		{
 				width=Screen.width;
 				height=Screen.height;
-				rate= width/height/(float)0.6;
+				rate= width/height/0.6f;
 				sx=gameObject.transform.localScale.x;
 				sy=gameObject.transform.localScale.y;
 				mscale.Set(sx*rate,sy,1);

@@ -8,8 +8,8 @@ public class quitMission : MonoBehaviour
 	// Use this for initialization
 		void Start ()
 		{
-				pl=(UI2DSprite)gameObject.GetComponent<UI2DSprite>();
-				lb=(UILabel)gameObject.GetComponent<UILabel>();
+				pl=gameObject.GetComponent<UI2DSprite>();
+				lb=gameObject.GetComponent<UILabel>();
 		}
 	
 	// Update is called once per frame
@@ -28,9 +28,9 @@ public class quitMission : MonoBehaviour
 								lb.enabled = true;
 						
 						
-						if ((Collider2D)gameObject.collider2D != null) {
+						if (gameObject.collider2D != null) {
 						
-								((Collider2D)gameObject.collider2D).enabled = true;
+								gameObject.collider2D.enabled = true;
 						}
 				}
 				
@@ -43,9 +43,9 @@ public class quitMission : MonoBehaviour
 								lb.enabled = false;
 						
 						
-						if ((Collider2D)gameObject.collider2D != null) {
+						if (gameObject.collider2D != null) {
 						
-								((Collider2D)gameObject.collider2D).enabled = false;
+								gameObject.collider2D.enabled = false;
 						}
 				}
 		}
@@ -58,10 +58,10 @@ public class quitMission : MonoBehaviour
 						lb.enabled=false;
 				
 				
-				if((Collider2D)gameObject.collider2D!=null)
+				if(gameObject.collider2D!=null)
 				{
 						
-						((Collider2D)gameObject.collider2D).enabled=false;
+						gameObject.collider2D.enabled=false;
 				}
 		}
 		}
@@ -74,10 +74,10 @@ public class quitMission : MonoBehaviour
 						lb.enabled=false;
 				
 				
-				if((Collider2D)gameObject.collider2D!=null)
+				if(gameObject.collider2D!=null)
 				{
 						
-						((Collider2D)gameObject.collider2D).enabled=false;
+						gameObject.collider2D.enabled=false;
 				}
 		}
 	

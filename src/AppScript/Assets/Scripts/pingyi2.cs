@@ -27,7 +27,7 @@ public class pingyi2 : MonoBehaviour {
 		
 		if (positionX > 1500)
 		{
-		r=100*(int)(UnityEngine.Random.Range(20,40));
+		r=100*UnityEngine.Random.Range(20,40);
 		positionX = -r;  
 		bposition.Set(positionX,positionY,positionZ);  
 		transform.position = bposition;   

@@ -17,7 +17,7 @@ public class rainBar : MonoBehaviour {
 	}
 	
 	void Update () {
-		rate =(float)database.rain/treeLevelLogic.rainMax;
+		rate =database.rain/treeLevelLogic.rainMax;
 		px=spx-(1-rate)*1.1f;
 		 
 		sx=2*11*rate;

@@ -17,7 +17,7 @@ public class sunbar : MonoBehaviour {
 	}
 	
 	void Update () {
-		rate =(float)database.sun/treeLevelLogic.sunMax;
+		rate =database.sun/treeLevelLogic.sunMax;
 		px=spx-(1-rate)*1.1f;
 		 
 		sx=2*11*rate;

@@ -17,7 +17,7 @@ public class expbar1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.exp[0]/(float)refreshTotal.expmax[0];
+		rate=refreshTotal.exp[0]/refreshTotal.expmax[0];
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

@@ -17,7 +17,7 @@ public class expbar2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.exp[1]/(float)refreshTotal.expmax[1];
+		rate=refreshTotal.exp[1]/refreshTotal.expmax[1];
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

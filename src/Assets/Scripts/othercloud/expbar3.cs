@@ -17,7 +17,7 @@ public class expbar3 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.exp[2]/(float)refreshTotal.expmax[2];
+		rate=refreshTotal.exp[2]/refreshTotal.expmax[2];
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

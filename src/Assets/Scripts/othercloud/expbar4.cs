@@ -17,7 +17,7 @@ public class expbar4 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.exp[3]/(float)refreshTotal.expmax[3];
+		rate=refreshTotal.exp[3]/refreshTotal.expmax[3];
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

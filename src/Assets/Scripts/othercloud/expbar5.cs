@@ -17,7 +17,7 @@ public class expbar5 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.exp[4]/(float)refreshTotal.expmax[4];
+		rate=refreshTotal.exp[4]/refreshTotal.expmax[4];
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

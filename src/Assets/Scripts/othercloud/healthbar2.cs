@@ -17,7 +17,7 @@ public class healthbar2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.health[1]/(float)treeLevelLogic.healthMax;
+		rate=refreshTotal.health[1]/treeLevelLogic.healthMax;
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

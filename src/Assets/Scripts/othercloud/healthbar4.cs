@@ -16,7 +16,7 @@ public class healthbar4 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		rate=(float)refreshTotal.health[3]/(float)treeLevelLogic.healthMax;
+		rate=refreshTotal.health[3]/treeLevelLogic.healthMax;
 		px=spx-(1.0f-rate)*1.1f;
 		sx=22.0f*rate;
 		mposition.Set(px,spy,0);

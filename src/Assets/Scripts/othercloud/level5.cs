@@ -14,7 +14,7 @@ public class level5 : MonoBehaviour {
 		sposition.Set(-100,-100,0);
 		mposition.Set(0,-2.5f,10);
 		mrotate.Set(0,0,0);
-		transform.transform.localPosition=mposition;
+		transform.localPosition=mposition;
 		tree=GameObject.Find("Tree10");
 		for(int i=0;i<24;i++)
 		{

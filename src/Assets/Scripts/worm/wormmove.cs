@@ -18,8 +18,8 @@ public class wormmove : MonoBehaviour {
 
 	
 	void Start () {
-			countrandom=(int)UnityEngine.Random.Range(80,140);
-			countrandom2=(int)UnityEngine.Random.Range(160,220);
+			countrandom=UnityEngine.Random.Range(80,140);
+			countrandom2=UnityEngine.Random.Range(160,220);
 			speedx=UnityEngine.Random.Range(3,8);
 			speedy=UnityEngine.Random.Range(3,8);
 	}
@@ -36,7 +36,7 @@ public class wormmove : MonoBehaviour {
 	if(count%countrandom==0){
 			i=UnityEngine.Random.Range(1,3);
 			speedx=UnityEngine.Random.Range(3,8);
-			countrandom=(int)UnityEngine.Random.Range(80,160);
+			countrandom=UnityEngine.Random.Range(80,160);
 			
 			if(i==1){
 			transform.Rotate(0,0,0);}else

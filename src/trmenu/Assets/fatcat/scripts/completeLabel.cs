@@ -28,8 +28,8 @@ public class completeLabel : MonoBehaviour {
 				}
 				else if(trmenu.missionDoing > 60)
 				{
-					limit1 = ((int)GPS.presentMinute - (int)trmenu.starttime)/60;
-					limit2 = ((int)GPS.presentMinute - (int)trmenu.starttime)%60;
+					limit1 = (GPS.presentMinute - (int)trmenu.starttime)/60;
+					limit2 = (GPS.presentMinute - (int)trmenu.starttime)%60;
 					lb.text = "成绩: " + limit1 + "小时 " + limit2 + "分钟";
 				}
 				else

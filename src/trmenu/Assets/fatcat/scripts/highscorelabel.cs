@@ -28,8 +28,8 @@ public class highscorelabel : MonoBehaviour {
 		{
 			if(trmenu.target[2] >5000)
 			{
-				a1 = (int)trmenu.target[2]/1000;
-				a2 = (int)trmenu.target[2]%1000;
+				a1 = trmenu.target[2]/1000;
+				a2 = trmenu.target[2]%1000;
 				lb.text = "" + a1 +"KM " + a2 + "M";
 			}
 			else
@@ -41,15 +41,15 @@ public class highscorelabel : MonoBehaviour {
 		{
 			if(trmenu.target[3] >1440)
 			{
-				a1 = (int)trmenu.target[3]/1440;
-				a2 = (int)trmenu.target[3]%1440/60;
-				a3 = (int)trmenu.target[3]%1440%60;
+				a1 = trmenu.target[3]/1440;
+				a2 = trmenu.target[3]%1440/60;
+				a3 = trmenu.target[3]%1440%60;
 				lb.text = "" + a1 + "天 " + a2 + " 小时" + a3 + " 分钟";
 			}
 			else if(trmenu.target[3] >60)
 			{
-				a1 = (int)trmenu.target[3]/60;
-				a2 = (int)trmenu.target[3]%60;
+				a1 = trmenu.target[3]/60;
+				a2 = trmenu.target[3]%60;
 
 				lb.text = "" + a1 + " 小时" + a2 + " 分钟";
 			}
@@ -62,8 +62,8 @@ public class highscorelabel : MonoBehaviour {
 		{
 			if(trmenu.target[4] >5000)
 			{
-				a1 = (int)trmenu.target[4]/1000;
-				a2 = (int)trmenu.target[4]%1000;
+				a1 = trmenu.target[4]/1000;
+				a2 = trmenu.target[4]%1000;
 				lb.text = "" + a1 +"KM " + a2 + "M";
 			}
 			else
@@ -75,15 +75,15 @@ public class highscorelabel : MonoBehaviour {
 		{
 			if(trmenu.target[5] >1440)
 			{
-				a1 = (int)trmenu.target[5]/1440;
-				a2 = (int)trmenu.target[5]%1440/60;
-				a3 = (int)trmenu.target[5]%1440%60;
+				a1 = trmenu.target[5]/1440;
+				a2 = trmenu.target[5]%1440/60;
+				a3 = trmenu.target[5]%1440%60;
 				lb.text = "" + a1 + "天 " + a2 + " 小时" + a3 + " 分钟";
 			}
 			else if(trmenu.target[5] >60)
 			{
-				a1 = (int)trmenu.target[5]/60;
-				a2 = (int)trmenu.target[5]%60;
+				a1 = trmenu.target[5]/60;
+				a2 = trmenu.target[5]%60;
 
 				lb.text = "" + a1 + " 小时" + a2 + " 分钟";
 			}
