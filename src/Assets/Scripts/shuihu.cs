@@ -9,7 +9,7 @@ public class shuihu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	  if(girlBehavour.water == 1&&girlBehavour.move!=1&&girlBehavour.state!=12&&girlBehavour.state!=-2){
+	  if(girlBehavour.water == 1&&girlBehavour.move!=1&&girlBehavour.state!=girlBehavour.WATERWALK&&girlBehavour.state!=girlBehavour.HOME){
 		  gameObject.renderer.enabled = true;
 		}else{
 		  gameObject.renderer.enabled = false;
