@@ -3,12 +3,12 @@ using UnityEngine;
 public class quitMission : MonoBehaviour
 {
 
-		UI2DSprite pl;
+		UI2DSprite ui;
 		UILabel lb;
 	// Use this for initialization
 		void Start ()
 		{
-				pl=gameObject.GetComponent<UI2DSprite>();
+				ui=gameObject.GetComponent<UI2DSprite>();
 				lb=gameObject.GetComponent<UILabel>();
 		}
 	
@@ -21,8 +21,8 @@ public class quitMission : MonoBehaviour
 		{
 			if(trmenu.mission!=0)
 				{
-						if (pl != null)
-								pl.enabled = true;
+						if (ui != null)
+								ui.enabled = true;
 						
 						if (lb != null)
 								lb.enabled = true;
@@ -36,8 +36,8 @@ public class quitMission : MonoBehaviour
 				
 				else
 				{
-						if (pl != null)
-								pl.enabled = false;
+						if (ui != null)
+								ui.enabled = false;
 						
 						if (lb != null)
 								lb.enabled = false;
@@ -51,8 +51,8 @@ public class quitMission : MonoBehaviour
 		}
 		else
 		{
-				if(pl!=null)
-						pl.enabled=false;
+				if(ui!=null)
+						ui.enabled=false;
 				
 				if(lb!=null)
 						lb.enabled=false;
@@ -67,8 +67,8 @@ public class quitMission : MonoBehaviour
 		}
 		else
 		{
-						if(pl!=null)
-						pl.enabled=false;
+						if(ui!=null)
+						ui.enabled=false;
 				
 				if(lb!=null)
 						lb.enabled=false;
