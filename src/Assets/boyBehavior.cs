@@ -23,16 +23,16 @@ public class boyBehavior : MonoBehaviour {
 		if(count%80==0){
 			r=Random.value;
 		}
-		if(girlBehavour.state==3||girlBehavour.state==2){
+		if(girlBehavour.state==girlBehavour.MUSIC||girlBehavour.state==girlBehavour.SLEEP){
 			zhuangtai=4;
 		}
-		if(girlBehavour.state==13){
+		if(girlBehavour.state==girlBehavour.TALK){
 			if(r<0.8){
 			zhuangtai=0;
 			}else{
 			zhuangtai=2;}
 		}
-		if(girlBehavour.state==-1){
+		if(girlBehavour.state==girlBehavour.SIT){
 			if(r<0.8){
 				zhuangtai=1;
 			}else{
@@ -40,7 +40,7 @@ public class boyBehavior : MonoBehaviour {
 			}
 			
 		}
-		if(girlBehavour.state==7){
+		if(girlBehavour.state==girlBehavour.LAUGH){
 			if(r<0.7){
 				zhuangtai=2;
 			}else{
@@ -65,7 +65,7 @@ public class boyBehavior : MonoBehaviour {
 			else if(GPS.phonehour==girlBehavour.homeTime){
 				if(girlBehavour.homeDone==1){
 					move=0;
-				}else if(girlBehavour.state==1){
+				}else if(girlBehavour.state==girlBehavour.WALK){
 					zhuangtai=3;
 					a.SetInteger("behavior",3);
 					move=2;
@@ -86,7 +86,7 @@ public class boyBehavior : MonoBehaviour {
 			move=0;
 		}
 		
-		if(girlBehavour.state==1||girlBehavour.state==12){
+		if(girlBehavour.state==girlBehavour.WALK||girlBehavour.state==girlBehavour.WATERWALK){
 			zhuangtai=3;
 			a.SetInteger("behavior",3);
 			move=2;
