@@ -120,7 +120,7 @@ public class girlBehavour : MonoBehaviour {
 			PlayerPrefs.SetInt("o",1);
 			PlayerPrefs.Save();
 			if(water==1){
-			state=1;
+			state=WALK;
 			if(behavior<50&&x<2f&&move==2){
 				state=RAISEHEAD;
 			}
@@ -133,7 +133,7 @@ public class girlBehavour : MonoBehaviour {
 					outDone=1;
 				}
 			}
-			if(state==1||state==WATERWALK){
+			if(state==WALK||state==WATERWALK){
 			this.transform.Translate(-1*0.03f,0,0);
 			}else{
 			this.transform.Translate(0,0,0);
@@ -385,7 +385,7 @@ public class girlBehavour : MonoBehaviour {
 		switch(state){
 		case HOME:move=0;a.SetInteger("behavior",SIT);break;
 		case SIT:a.SetInteger("behavior",SIT);move=1;
-			if(count%TALK==0&&database.level<3){
+			if(count%13==0&&database.level<3){
 			float r=Random.value;
 			if(r<0.3f){
 					state=LAUGH;
@@ -402,7 +402,7 @@ public class girlBehavour : MonoBehaviour {
 		case CRY:a.SetInteger("behavior",CRY);move=1;break;
 		case CRYDOWN:a.SetInteger("behavior",CRYDOWN);move=1;break;
 		case LAUGH:a.SetInteger("behavior",LAUGH);
-			if(count%WATER==0&&database.level<3){
+			if(count%11==0&&database.level<3){
 				float r=Random.value;
 				if(r<0.5f){
 					state=TALK;
