@@ -16,7 +16,7 @@ public class tiptime : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		p=tiplogic.tip[0]+tiplogic.tip[1]+tiplogic.tip[2]+tiplogic.tip[3]+tiplogic.tip[4]+tiplogic.tip[5]+tiplogic.tip[6]+tiplogic.tip[7]+tiplogic.tip[8];
-		if(tiplogic.tip[9]==1&&menuChangeLogic.TIPMENU==1){
+		if(tiplogic.tip[(int)tipkind.DIANGONG]==1&&menuChangeLogic.TIPMENU==1){
 			if(p<6){
 				if(tiplogic.page==1){
 					gameObject.renderer.enabled=true;
