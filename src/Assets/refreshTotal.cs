@@ -25,8 +25,7 @@ public class refreshTotal : MonoBehaviour {
     }
 
     public void playgold() {
-        int rrr = Random.Range(0, gold.Length);
-        AudioSource.PlayClipAtPoint(gold[rrr], new Vector3(0, 0, -5));
+        AudioSource.PlayClipAtPoint(gold[Random.Range(0, gold.Length)], new Vector3(0, 0, -5));
     }
     void Start() {
         startWalk.WALK = PlayerPrefs.GetInt("WALK");
@@ -234,7 +233,7 @@ public class refreshTotal : MonoBehaviour {
 
                     }
 
-                int ii = (int)Random.Range(0, 101);
+                int ii = Random.Range(0, 101);
                 if (ii < 10) {
                     database.temperature = Random.Range(0, 11);
                 } else if (ii < 30) {
@@ -249,7 +248,7 @@ public class refreshTotal : MonoBehaviour {
                     database.temperature = Random.Range(30, 40);
                 }
 
-                int ll = (int)Random.Range(0, 101);
+                int ll = Random.Range(0, 101);
                 if (ll < 31) {
                     GPS.realweather = 3;
                     database.temperature = Random.Range(-20, 0);
@@ -291,7 +290,6 @@ public class refreshTotal : MonoBehaviour {
                     tiptime.timesay = 1;
                     PlayerPrefs.SetInt("timesay", tiptime.timesay);
                     PlayerPrefs.Save();
-                    int timeHourDistance = GPS.presentHour - database.lastHour;
 
                     database.hourDistance = 0;
                     PlayerPrefs.Save();
