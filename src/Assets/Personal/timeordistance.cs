@@ -24,14 +24,14 @@ public class timeordistance : MonoBehaviour {
 		case 1:
 			trmenu.limit=30;
 			if(trmenu.finish==0)
-				lb.text="剩余时间:  "+((int)(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime))))+"分钟";
+				lb.text="剩余时间:  "+(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))+"分钟";
 			else
 				lb.text="已完成";
 			break;
 		case 2:
 			trmenu.limit=60;
 			if(trmenu.finish==0)
-				lb.text="剩余时间:  "+((int)(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime))))+"分钟";
+				lb.text="剩余时间:  "+(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))+"分钟";
 			else
 				lb.text="已完成";
 			break;
@@ -41,8 +41,8 @@ public class timeordistance : MonoBehaviour {
 			{
 				if((trmenu.limit-(GPS.presentMinute-trmenu.starttime))>60)
 				{
-					limit1=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))/60;
-					limit2=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))%60;
+					limit1=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))/60;
+					limit2=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))%60;
 						
 					lb.text="剩余时间:  "+limit1+"小时 "+limit2+"分钟";
 				}
@@ -63,18 +63,18 @@ public class timeordistance : MonoBehaviour {
 			trmenu.limit=10080;
 			if(trmenu.finish==0)
 			{
-				if((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime)))>1440)
+				if((trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))>1440)
 				{
-					limit1=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))/1440;
-					limit2=(int)(((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))%1440)/60;
-					limit3=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))%1440%60;
+					limit1=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))/1440;
+					limit2=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))%1440/60;
+					limit3=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))%1440%60;
 						
 					lb.text="剩余时间:  "+limit1+"天 "+limit2+"小时 "+limit3+"分钟";
 				}
-				else if((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime)))>60)
+				else if((trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))>60)
 				{
-					limit1=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))/60;
-					limit2=(int)((trmenu.limit-(float)(GPS.presentMinute-(int)(trmenu.starttime))))%60;
+					limit1=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))/60;
+					limit2=(trmenu.limit-(GPS.presentMinute-(int)(trmenu.starttime)))%60;
 
 					lb.text="剩余时间:  "+limit1+"小时 "+limit2+"分钟";
 				}
@@ -90,7 +90,7 @@ public class timeordistance : MonoBehaviour {
 			{
 				if((trmenu.limit-(int)(trmenu.distance))>(10000))
 				{
-					limit1=(int)(trmenu.limit-(int)(trmenu.distance))/1000;
+					limit1=(trmenu.limit-(int)(trmenu.distance))/1000;
 						
 					lb.text="剩余距离:  "+limit1+"KM ";
 				}

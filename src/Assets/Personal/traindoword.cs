@@ -33,16 +33,16 @@ public class traindoword : MonoBehaviour {
 		case 4:
 			if((GPS.presentMinute-(int)(trmenu.starttime))>1440)
 			{
-				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/1440;
-				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%1440/60;
-				limit3=(int)(GPS.presentMinute-(int)(trmenu.starttime))%1440%60;
+				limit1=(GPS.presentMinute-(int)(trmenu.starttime))/1440;
+				limit2=(GPS.presentMinute-(int)(trmenu.starttime))%1440/60;
+				limit3=(GPS.presentMinute-(int)(trmenu.starttime))%1440%60;
 
 				lb.text="已用时间:  "+limit1+"天 "+limit2+"小时 "+limit3+"分钟";
 			}
 			else if((GPS.presentMinute-(int)(trmenu.starttime))>60)
 			{
-				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/60;
-				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%60;
+				limit1=(GPS.presentMinute-(int)(trmenu.starttime))/60;
+				limit2=(GPS.presentMinute-(int)(trmenu.starttime))%60;
 
 				lb.text="已用时间:  "+limit1+"小时 "+limit2+"分钟";
 			}
@@ -55,16 +55,16 @@ public class traindoword : MonoBehaviour {
 		case 6:
 			if((GPS.presentMinute-(int)(trmenu.starttime))>1440)
 			{
-				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/1440;
-				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%1440/60;
-				limit3=(int)(GPS.presentMinute-(int)(trmenu.starttime))%1440%60;
+				limit1=(GPS.presentMinute-(int)(trmenu.starttime))/1440;
+				limit2=(GPS.presentMinute-(int)(trmenu.starttime))%1440/60;
+				limit3=(GPS.presentMinute-(int)(trmenu.starttime))%1440%60;
 				
 				lb.text="已用时间:  "+limit1+"天 "+limit2+"小时 "+limit3+"分钟";
 			}
 			else if((GPS.presentMinute-(int)(trmenu.starttime))>60)
 			{
-				limit1=(int)(GPS.presentMinute-(int)(trmenu.starttime))/60;
-				limit2=(int)(GPS.presentMinute-(int)(trmenu.starttime))%60;
+				limit1=(GPS.presentMinute-(int)(trmenu.starttime))/60;
+				limit2=(GPS.presentMinute-(int)(trmenu.starttime))%60;
 				
 				lb.text="已用时间:  "+limit1+"小时 "+limit2+"分钟";
 			}

@@ -268,11 +268,11 @@ public class trmenu : MonoBehaviour {
 			if(mission==6)
 				missionMoney=1000000;
 
-			missionDoing=(int)((int)(GPS.presentMinute-starttime));
+			missionDoing=(int)(GPS.presentMinute-starttime);
 
-			if(target[mission-1]==0||(int)((int)(GPS.presentMinute-starttime))<target[mission-1])
+			if(target[mission-1]==0||(int)(GPS.presentMinute-starttime)<target[mission-1])
 			{
-				target[mission-1]=(int)((int)(GPS.presentMinute-starttime));
+				target[mission-1]=(int)(GPS.presentMinute-starttime);
 				PlayerPrefs.SetInt("target"+(mission-1),target[mission-1]);
 				PlayerPrefs.Save();
 			}
