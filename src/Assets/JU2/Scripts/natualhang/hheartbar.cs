@@ -3,12 +3,12 @@ using UnityEngine;
 public class hheartbar : MonoBehaviour {
 
 	private UILabel child;
-	private UISlider sun;
+	private UISlider health;
 
 	// Use this for initialization
 	void Start () {
 		child = gameObject.GetComponent<UILabel> ();
-		this.sun = gameObject.GetComponent<UISlider> ();
+		this.health = gameObject.GetComponent<UISlider> ();
 
 	}
 	
@@ -18,8 +18,8 @@ public class hheartbar : MonoBehaviour {
 		if(child !=null){
 			child.text = (int)database.health+"/"+1000;
 		}
-		if(this.sun!=null){
-			this.sun.value = database.health/1000f;
+		if(this.health!=null){
+			this.health.value = database.health/1000f;
 		}
 	}
 }
